@@ -223,7 +223,7 @@ namespace UnicodeSeqChecker.Class
         {
             string myStr = "\u0B96ஷ";
 
-            if (myStr.IndexOf(consonant) > 0)
+            if (myStr.IndexOf(consonant, StringComparison.Ordinal) > 0)
                 return true;
             else
                 return false;
@@ -232,7 +232,7 @@ namespace UnicodeSeqChecker.Class
         {
             string myStr = "\u0B96කඛගඝඞඟචඡජඣඤඥඦටඨඩඪණඬතථදධනඳපඵබභමඹයරලවශෂසහළෆ";
 
-            if (myStr.IndexOf(curChar) > 0)
+            if (myStr.IndexOf(curChar, StringComparison.Ordinal) > 0)
                 return true;
             else
                 return false;
@@ -242,7 +242,7 @@ namespace UnicodeSeqChecker.Class
         {
             string myStr = "\u0B96ඃං";
 
-            if (myStr.IndexOf(curChar) > 0)
+            if (myStr.IndexOf(curChar, StringComparison.Ordinal) > 0)
                 return true;
             else
                 return false;
@@ -262,7 +262,7 @@ namespace UnicodeSeqChecker.Class
                 consonant = seq.Substring(0, 1);
                 myal2 = seq.Substring(1, 1);
 
-                if ((myStr.IndexOf(consonant) > 0) & myal.Equals(myal2))
+                if ((myStr.IndexOf(consonant, StringComparison.Ordinal) > 0) & myal.Equals(myal2))
                     return true;
                 else
                     return false;
@@ -275,7 +275,7 @@ namespace UnicodeSeqChecker.Class
         {
             string myStr = "\u0B96கஙசஜஞடணதநனபமயரறலளழவஶஷஸஹ";
 
-            if (myStr.IndexOf(curChar) > 0)
+            if (myStr.IndexOf(curChar, StringComparison.Ordinal) > 0)
                 return true;
             else
                 return false;
@@ -285,7 +285,7 @@ namespace UnicodeSeqChecker.Class
         {
             string myStr = "\u0B96ாிீுூெேைொோௌ்ௗ";
 
-            if (myStr.IndexOf(curChar) > 0)
+            if (myStr.IndexOf(curChar, StringComparison.Ordinal) > 0)
                 return true;
             else
                 return false;
@@ -295,7 +295,7 @@ namespace UnicodeSeqChecker.Class
         {
             string myStr = "\u0B96්ාැෑිීුූෘෙේෛොෝෞෟෲෳ";
 
-            if (myStr.IndexOf(curChar) > 0)
+            if (myStr.IndexOf(curChar, StringComparison.Ordinal) > 0)
                 return true;
             else
                 return false;
@@ -306,7 +306,7 @@ namespace UnicodeSeqChecker.Class
         {
             string myStr = "\u0B96ෳௗෟ";
 
-            if (myStr.IndexOf(curChar) > 0)
+            if (myStr.IndexOf(curChar, StringComparison.Ordinal) > 0)
                 return true;
             else
                 return false;
@@ -331,7 +331,7 @@ namespace UnicodeSeqChecker.Class
             content = content.Replace("ෝ", "ෝ");
             content = content.Replace("ෞ", "ෞ");
             content = content.Replace("ொ", "ொ");
-            content = content.Replace("ோ", " ோ");
+            content = content.Replace("ோ", "ோ");
             content = content.Replace("ௌ", "ௌ");
 
 
