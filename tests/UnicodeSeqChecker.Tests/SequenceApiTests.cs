@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -8,10 +9,10 @@ namespace UnicodeSeqChecker.Tests
 {
     public class SequenceApiTests
     {
-        private static async Task<HttpResponseMessage> PostAsync(string path, string text)
+        private static async Task<HttpResponseMessage> PostAsync(string path, string text, Action<HttpConfiguration> register = null)
         {
             var config = new HttpConfiguration();
-            UnicodeSeqChecker.WebApiConfig.Register(config);
+            (register ?? UnicodeSeqChecker.WebApiConfig.Register)(config);
             using (var client = new HttpClient(new HttpServer(config)))
             {
                 return await client.PostAsync("http://localhost/" + path, new StringContent(text));
@@ -30,6 +31,13 @@ namespace UnicodeSeqChecker.Tests
         {
             var response = await PostAsync("api/check_unisequence/auto", "ாக");
             Assert.Equal("க", await response.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
+        public async Task MultiLanguageRouteReachesSyntaxController()
+        {
+            var response = await PostAsync("api/check_unisequence", "ாக", MultiLanguage.WebApiConfig.Register);
+            Assert.Equal(" <ா>க", await response.Content.ReadAsStringAsync());
         }
 
         [Fact]

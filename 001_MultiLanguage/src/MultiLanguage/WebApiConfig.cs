@@ -9,7 +9,7 @@ namespace MultiLanguage
             config.Routes.MapHttpRoute(
                 name: "DefaultApi",
                 routeTemplate: "api/check_unisequence",
-                defaults: new { syntax = RouteParameter.Optional });
+                defaults: new { controller = "Syntax", syntax = RouteParameter.Optional });
         }
     }
 }

@@ -119,6 +119,12 @@ namespace MultiLanguage.Class
                 else
                 {
                     outChar = outChar + curChar;
+                    if (!IsVowelModifier(curChar))
+                    {
+                        // flags hold for the char right after the vowel sign only
+                        isSinhalaConsonant = false;
+                        isTamilConsonant_ka = false;
+                    }
                 }
 
                 // save prev char              
@@ -174,7 +180,7 @@ namespace MultiLanguage.Class
         {
             string chrList = "\u0b96ஶஷ"; // Tamil consonants - sha, ssa
 
-            if (chrList.IndexOf(consonant) > 0)
+            if (chrList.IndexOf(consonant, StringComparison.Ordinal) > 0)
             {
                 return true;
             }
@@ -185,7 +191,7 @@ namespace MultiLanguage.Class
         {
             string chrList = "\u0b96කඛගඝඞඟචඡජඣඤඥඦටඨඩඪණඬතථදධනඳපඵබභමඹයරලවශෂසහළෆ";
 
-            if (chrList.IndexOf(curChar) > 0)
+            if (chrList.IndexOf(curChar, StringComparison.Ordinal) > 0)
             {
                 return true;
             }
@@ -200,7 +206,7 @@ namespace MultiLanguage.Class
                             + "කඛගඝඞඟචඡජඣඤඥඦටඨඩඪණඬතථදධනඳපඵබභමඹයරලවශෂසහළෆ";
 
 
-            if (chrList.IndexOf(curChar) > 0)
+            if (chrList.IndexOf(curChar, StringComparison.Ordinal) > 0)
             {
                 return true;
             }
@@ -213,7 +219,7 @@ namespace MultiLanguage.Class
                              + "ாிீுூெேைொோௌ்ௗ"
                              + "ඃ්ාැෑිීුූෘෙේෛොෝෞෟෲෳ";
 
-            if (chrList.IndexOf(curChar) > 0)
+            if (chrList.IndexOf(curChar, StringComparison.Ordinal) > 0)
             {
                 return true;
             }
@@ -226,7 +232,7 @@ namespace MultiLanguage.Class
                             + "\u0DF3"
                             + "\u0BD7\u0DDF";
 
-            if (chrList.IndexOf(curChar) > 0)
+            if (chrList.IndexOf(curChar, StringComparison.Ordinal) > 0)
             {
                 return true;
             }
