@@ -11,8 +11,8 @@ namespace MultiLanguage.Class
             string curChar = " ";  // current char
             string outChar = " ";   // output
             int curCode;       // current char unicode
+            string nextChar = " ";
             string charAfterNext = " ";
-            string nextTwo = " ";
             bool isError = false;
             bool isTamilConsonant_ka = false;
             bool isSinhalaConsonant = false;
@@ -33,12 +33,12 @@ namespace MultiLanguage.Class
                      // remove unless a Tamil 'ka' sequence is followed by 'sha'
 
                      if (i + 1 < charList.Length) {
-                        charAfterNext = charList[i + 1].ToString();                     
+                        nextChar = charList[i + 1].ToString();                     
                      }
                      else{
-                         charAfterNext = " ";
+                         nextChar = " ";
                      }
-                    if (!(isTamilConsonant_ka & IsTamilConsonant_sha(charAfterNext)))
+                    if (!(isTamilConsonant_ka & IsTamilConsonant_sha(nextChar)))
                     {
                         isError = true;
                     }
@@ -48,40 +48,40 @@ namespace MultiLanguage.Class
                     // zero width joiner
                     // keep for Sinhala conjuncts only, remove otherwise
                      if (i + 1 < charList.Length) {
-                        charAfterNext = charList[i + 1].ToString();
+                        nextChar = charList[i + 1].ToString();
+                     }
+                     else{
+                         nextChar = " ";
+                     }
+
+                     if (i + 2 < charList.Length) {
+                        charAfterNext = charList[i + 2].ToString();                 
                      }
                      else{
                          charAfterNext = " ";
                      }
 
-                     if (i + 2 < charList.Length) {
-                        nextTwo = charList[i + 2].ToString();                 
-                     }
-                     else{
-                         nextTwo = " ";
-                     }
-
                     if (isSinhalaConsonant) 
                     {
-                        if (!(isSinhalaConsonant & IsSinhalaConsonant(charAfterNext)))
+                        if (!(isSinhalaConsonant & IsSinhalaConsonant(nextChar)))
                         {
                             isError = true;
                         }
                         else{
                                // keep and skip last check
                                 outChar = outChar + curChar;
-                                curChar = charAfterNext;
+                                curChar = nextChar;
                                 i++;
                         }
                     }
-                    else if ( !(IsSinhalaConsonant(prevChar) & IsSinhalaAlKirima(charAfterNext) & IsSinhalaConsonant(nextTwo) )  )
+                    else if ( !(IsSinhalaConsonant(prevChar) & IsSinhalaAlKirima(nextChar) & IsSinhalaConsonant(charAfterNext) )  )
                     {
                         isError = true;
                     }
                     else{
                         // keep and skip last check
-                        outChar = outChar + curChar + charAfterNext ;
-                        curChar = nextTwo;
+                        outChar = outChar + curChar + nextChar ;
+                        curChar = charAfterNext;
                         i = i + 2;
                     }
                 } 

@@ -8,18 +8,18 @@ namespace UnicodeSeqChecker.Class
         {
 
 
-            string charCode=" " ;
-            string processesText = " ";
+            string curChar=" " ;
+            string processedText = " ";
             content = content.Replace("<", "");
             content = content.Replace(">", "");
 
-            int charCode1;
+            int curCode;
             bool errorFound = false;
             bool isSafeSequence = false;
-            string curChar=" ";
+            string nextChar=" ";
             string preChar=" ";
-            string preChar2=" ";
-            string preChar3 = " ";
+            string nextAfterChar=" ";
+            string charBeforePrev = " ";
 
 
 
@@ -33,43 +33,43 @@ namespace UnicodeSeqChecker.Class
                                 
                 
                 isSafeSequence = false;
-                charCode = myChars[i].ToString();
-                charCode1 = myChars[i];
+                curChar = myChars[i].ToString();
+                curCode = myChars[i];
 
                 
                 //ZERO WIDTH NON JOINER (Character code 8204) 
-                if (IsZWNJ(charCode1))
+                if (IsZWNJ(curCode))
                 {
                     if (i + 1 < myChars.Length)
-                        curChar = content.Substring(i + 1, 1);
+                        nextChar = content.Substring(i + 1, 1);
                     else
-                        curChar = " ";
+                        nextChar = " ";
 
                     if (i - 2 >= 0)
                         preChar = content.Substring(i - 2, 2);
                     else
                         preChar = " ";
 
-                    if (!(IsTamilPureConsonant_Ka(preChar) & IsTamilConsonant_sha(curChar)))
+                    if (!(IsTamilPureConsonant_Ka(preChar) & IsTamilConsonant_sha(nextChar)))
                         errorFound = true;
                     else
                     {
                         isSafeSequence = true;
-                        processesText = processesText + charCode + curChar;
+                        processedText = processedText + curChar + nextChar;
                         i += 1;
                     }
                    
                 }
 
                 //ZERO WIDTH JOINER (Character code 8205)
-                else if(IsZWJ(charCode1))
+                else if(IsZWJ(curCode))
                 {
                     if (i + 1 < myChars.Length)
-                        curChar = myChars[i + 1].ToString();
+                        nextChar = myChars[i + 1].ToString();
                     else
-                        curChar = " ";
+                        nextChar = " ";
 
-                    if (IsSinhalaConsonant(curChar))
+                    if (IsSinhalaConsonant(nextChar))
                     {
                         if (i - 2 >= 0)
                             preChar = content.Substring(i - 2, 2);
@@ -80,28 +80,28 @@ namespace UnicodeSeqChecker.Class
                         else
                         {
                             isSafeSequence = true;
-                            processesText = processesText + charCode + curChar;
+                            processedText = processedText + curChar + nextChar;
                             i += 1;
                         }
                     }
                     else
                     {
-                        if (IsSinhalaAlKirima(curChar))
+                        if (IsSinhalaAlKirima(nextChar))
                         {
                             if (i - 1 >= 0)
                                 preChar = content.Substring(i - 1, 1);
                             else
                                 preChar = " ";
                             if (i + 2 < myChars.Length)
-                                preChar2 = content.Substring(i + 2, 1);
+                                nextAfterChar = content.Substring(i + 2, 1);
                             else
-                                preChar2 = " ";
-                            if (!(IsSinhalaConsonant(preChar2) & IsSinhalaConsonant(preChar)))
+                                nextAfterChar = " ";
+                            if (!(IsSinhalaConsonant(nextAfterChar) & IsSinhalaConsonant(preChar)))
                                 errorFound = true;
                             else
                             {
                                 isSafeSequence = true;
-                                processesText = processesText + charCode + curChar + preChar2;
+                                processedText = processedText + curChar + nextChar + nextAfterChar;
                                 i += 2;
                             }
                         }
@@ -119,7 +119,7 @@ namespace UnicodeSeqChecker.Class
                     //Safe sequence is not yet proccessed. Proceed the completed sequence:
 
                     //Check the vowel sequences
-                    if(IsSinhalaSemiConsonant(charCode))
+                    if(IsSinhalaSemiConsonant(curChar))
                     {
 
                         if (i - 1 >= 0)
@@ -127,15 +127,15 @@ namespace UnicodeSeqChecker.Class
                         else
                             preChar = " ";
                         if (i - 2 >= 0)
-                            preChar3 = content.Substring(i - 2, 1);
+                            charBeforePrev = content.Substring(i - 2, 1);
                         else
-                            preChar3 = " ";
+                            charBeforePrev = " ";
 
                         if(!IsSinhalaConsonant(preChar)) 
-                           if (!(IsSinhalaConsonant(preChar3) & IsSinhalaVowelModifier(preChar)))
+                           if (!(IsSinhalaConsonant(charBeforePrev) & IsSinhalaVowelModifier(preChar)))
                                 errorFound = true;
                     }
-                    else  if (IsSinhalaVowelModifier(charCode))
+                    else  if (IsSinhalaVowelModifier(curChar))
                     {
                         if (i - 1 >= 0)
                             preChar = content.Substring(i - 1, 1);
@@ -145,7 +145,7 @@ namespace UnicodeSeqChecker.Class
                         if(!IsSinhalaConsonant(preChar))
                             errorFound = true;
                     }
-                    else if (IsTamilVowelModifier(charCode))
+                    else if (IsTamilVowelModifier(curChar))
                     {
 
                         if (i - 1 >= 0)
@@ -157,7 +157,7 @@ namespace UnicodeSeqChecker.Class
                             errorFound = true;
 
                     }
-                    else if (IsNonStandardCharacter(charCode))
+                    else if (IsNonStandardCharacter(curChar))
                     {
                         errorFound = true;
                     }
@@ -168,18 +168,18 @@ namespace UnicodeSeqChecker.Class
                 if (errorFound)
                 {
                     if(!autoCorrect)
-                        processesText = processesText + "<"+charCode+">";
+                        processedText = processedText + "<"+curChar+">";
                     errorFound = false;
                 }
                 else if(!isSafeSequence) 
-                    processesText += charCode;
+                    processedText += curChar;
                
 
  
             }
 
 
-           return processesText.ToString().Trim();
+           return processedText.ToString().Trim();
         }
 
  

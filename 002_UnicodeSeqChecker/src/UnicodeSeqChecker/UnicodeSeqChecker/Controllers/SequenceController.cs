@@ -14,10 +14,10 @@ namespace UnicodeSeqChecker.Controllers
 
             UnicodeSeqChecker.Class.UnicodeSeqChecker checker = new UnicodeSeqChecker.Class.UnicodeSeqChecker();
 
-            string resultSentnce = checker.CheckSyntax(requestContent,false);
+            string resultSentence = checker.CheckSyntax(requestContent,false);
 
             HttpResponseMessage result = new HttpResponseMessage(HttpStatusCode.OK);
-            result.Content = new StringContent(resultSentnce, System.Text.Encoding.UTF8, "text/plain");
+            result.Content = new StringContent(resultSentence, System.Text.Encoding.UTF8, "text/plain");
 
             checker = null;
 
@@ -34,10 +34,10 @@ namespace UnicodeSeqChecker.Controllers
 
                   UnicodeSeqChecker.Class.UnicodeSeqChecker checker = new UnicodeSeqChecker.Class.UnicodeSeqChecker();
 
-                  string resultSentnce = checker.CheckSyntax(requestContent, true);
+                  string resultSentence = checker.CheckSyntax(requestContent, true);
 
                   HttpResponseMessage result = new HttpResponseMessage(HttpStatusCode.OK);
-                  result.Content = new StringContent(resultSentnce, System.Text.Encoding.UTF8, "text/plain");
+                  result.Content = new StringContent(resultSentence, System.Text.Encoding.UTF8, "text/plain");
 
                   checker = null;
 
