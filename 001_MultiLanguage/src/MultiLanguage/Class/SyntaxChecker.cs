@@ -26,7 +26,7 @@ namespace MultiLanguage.Class
             {
                 
                 curChar = charList[i].ToString();
-                curCode = (int)charList[i];
+                curCode = charList[i];
                 if (IsZWNJ(curCode)) 
                 {
                      // zero width non-joiner
@@ -134,7 +134,7 @@ namespace MultiLanguage.Class
 
 
 
-            return outChar.ToString();
+            return outChar;
         }
 
 
@@ -576,7 +576,7 @@ namespace MultiLanguage.Class
             outChar = outChar.Replace("<<",  "<");
             outChar = outChar.Replace(">>",  ">");
 
-            return outChar.ToString();
+            return outChar;
         }
     }
 }

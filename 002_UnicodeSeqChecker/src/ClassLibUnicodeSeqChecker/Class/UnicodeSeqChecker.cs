@@ -179,7 +179,7 @@ namespace UnicodeSeqChecker.Class
             }
 
 
-           return processedText.ToString().Trim();
+           return processedText.Trim();
         }
 
  
