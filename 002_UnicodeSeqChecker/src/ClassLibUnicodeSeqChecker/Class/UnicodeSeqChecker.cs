@@ -255,14 +255,14 @@ namespace UnicodeSeqChecker.Class
             string myal = "්";
 
             string consonant;
-            string myal2;
+            string secondChar;
             if (seq.Length == 2)
             {
 
                 consonant = seq.Substring(0, 1);
-                myal2 = seq.Substring(1, 1);
+                secondChar = seq.Substring(1, 1);
 
-                if ((myStr.IndexOf(consonant, StringComparison.Ordinal) > 0) & myal.Equals(myal2))
+                if ((myStr.IndexOf(consonant, StringComparison.Ordinal) > 0) & myal.Equals(secondChar))
                     return true;
                 else
                     return false;
